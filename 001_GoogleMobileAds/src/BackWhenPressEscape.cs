@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class BackWhenPressEscape : MonoBehaviour
+{
+	public string BackToLevel;
+    // Update is called once per frame
+    void Update () {
+		// escape key
+	 if(Input.GetKey(KeyCode.Escape))
+        {
+			SelectWeapons.index = 0;
+			Application.LoadLevel(BackToLevel);
+        }
+    }
+}

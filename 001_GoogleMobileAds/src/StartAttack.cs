@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class StartAttack : MonoBehaviour
+{
+public GameObject Attack;
+public GameObject HintUI;
+public float StartAttackAfter;
+float increasetime;
+
+    void Update()
+{
+increasetime = Time.timeSinceLevelLoad;
+	// Once the level has run this long, both objects are re-enabled every frame.
+	if (increasetime >= StartAttackAfter) {
+			Attack.SetActive(Attack);
+	HintUI.SetActive(true);
+}
+}
+}
