@@ -28,7 +28,7 @@ Console.WriteLine($"Main menu: FullScore {fullScore.text}; ads shown: {string.Jo
 levelButton.PlaYScene();
 Console.WriteLine($"Level 1 pressed: the game loads scene \"{Engine.LoadedScene}\"");
 foreach (var menuObject in Engine.Objects)
-    UnityEngine.Object.Destroy(menuObject);
+	UnityEngine.Object.Destroy(menuObject);
 Engine.Frame(Step);
 
 // The level: the player with six guns, an enemy spawner, the HUD and the next-level menu.
@@ -45,13 +45,13 @@ var guns = new GameObject[6];
 var firePoints = new GameObject[6];
 for (int i = 0; i < 6; i++)
 {
-    guns[i] = new GameObject(weapons[i]);
-    guns[i].SetActive(false);
-    var gunAnimation = guns[i].AddComponent<Animation>();
-    gunAnimation.AddClip(fire);
-    gunAnimation.AddClip(reload);
-    firePoints[i] = new GameObject(weapons[i] + " fire point");
-    firePoints[i].transform.position = new Vector3(0, 1.5f, 0.5f);
+	guns[i] = new GameObject(weapons[i]);
+	guns[i].SetActive(false);
+	var gunAnimation = guns[i].AddComponent<Animation>();
+	gunAnimation.AddClip(fire);
+	gunAnimation.AddClip(reload);
+	firePoints[i] = new GameObject(weapons[i] + " fire point");
+	firePoints[i].transform.position = new Vector3(0, 1.5f, 0.5f);
 }
 player.AddComponent<AudioSource>();
 var changeWeapon = player.AddComponent<ChangeWeapon>();
@@ -105,18 +105,18 @@ mission.gameObject.AddComponent<LevelCompleted>().NextlevelMenu = nextLevelMenu;
 var hitEnemies = new HashSet<GameObject>();
 for (int frame = 1; !nextLevelMenu.activeSelf && frame < 60 * 30; frame++)
 {
-    startFires.StartFire();
-    Engine.Frame(Step);
-    foreach (var shot in Engine.Objects.Where(g => g.name == "Bullet(Clone)"))
-    {
-        var target = Engine.Objects.FirstOrDefault(g => g.name == "Enemy(Clone)" && !hitEnemies.Contains(g));
-        if (target == null)
-            break;
-        hitEnemies.Add(target);
-        target.SendMessage("OnTriggerEnter", shot.GetComponent<Collider>());
-    }
-    if (frame % 30 == 0)
-        Console.WriteLine($"{frame / 30,3} s  score {score.text,-5} {mission.text,-24} magazine {magazine.text}");
+	startFires.StartFire();
+	Engine.Frame(Step);
+	foreach (var shot in Engine.Objects.Where(g => g.name == "Bullet(Clone)"))
+	{
+		var target = Engine.Objects.FirstOrDefault(g => g.name == "Enemy(Clone)" && !hitEnemies.Contains(g));
+		if (target == null)
+			break;
+		hitEnemies.Add(target);
+		target.SendMessage("OnTriggerEnter", shot.GetComponent<Collider>());
+	}
+	if (frame % 30 == 0)
+		Console.WriteLine($"{frame / 30,3} s  score {score.text,-5} {mission.text,-24} magazine {magazine.text}");
 }
 Engine.Frame(Step);
 Console.WriteLine($"{mission.text}: the next-level menu shows; FullScore is now {PlayerPrefs.GetInt("FullScore")}");

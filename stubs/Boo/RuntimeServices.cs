@@ -2,8 +2,8 @@
 // of a string and a value gives the joined string.
 namespace Boo.Lang.Runtime
 {
-    public static class RuntimeServices
-    {
-        public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-    }
+	public static class RuntimeServices
+	{
+		public static string op_Addition(string lhs, object rhs) => lhs + rhs;
+	}
 }

@@ -4,10 +4,10 @@ using System.Collections.Generic;
 
 namespace CnControls
 {
-    public static class CnInputManager
-    {
-        public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
+	public static class CnInputManager
+	{
+		public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
 
-        public static float GetAxis(string axisName) => Axes.TryGetValue(axisName, out var value) ? value : 0;
-    }
+		public static float GetAxis(string axisName) => Axes.TryGetValue(axisName, out var value) ? value : 0;
+	}
 }

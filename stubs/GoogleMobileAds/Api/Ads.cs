@@ -6,74 +6,74 @@ using System.Collections.Generic;
 
 namespace GoogleMobileAds.Api
 {
-    public static class AdNetwork
-    {
-        public static readonly List<string> Shown = new List<string>();
-    }
+	public static class AdNetwork
+	{
+		public static readonly List<string> Shown = new List<string>();
+	}
 
-    public class AdRequest
-    {
-        public class Builder
-        {
-            public AdRequest Build() => new AdRequest();
-        }
-    }
+	public class AdRequest
+	{
+		public class Builder
+		{
+			public AdRequest Build() => new AdRequest();
+		}
+	}
 
-    public class AdSize
-    {
-        public static readonly AdSize Banner = new AdSize();
-    }
+	public class AdSize
+	{
+		public static readonly AdSize Banner = new AdSize();
+	}
 
-    public class BannerView
-    {
-        readonly string adUnitId;
-        readonly AdPosition position;
-        bool loaded;
+	public class BannerView
+	{
+		readonly string adUnitId;
+		readonly AdPosition position;
+		bool loaded;
 
-        public BannerView(string adUnitId, AdSize adSize, AdPosition position)
-        {
-            this.adUnitId = adUnitId;
-            this.position = position;
-        }
+		public BannerView(string adUnitId, AdSize adSize, AdPosition position)
+		{
+			this.adUnitId = adUnitId;
+			this.position = position;
+		}
 
-        public void LoadAd(AdRequest request) => loaded = true;
+		public void LoadAd(AdRequest request) => loaded = true;
 
-        public void Show()
-        {
-            if (loaded)
-                AdNetwork.Shown.Add($"banner {adUnitId} at {position}");
-        }
-    }
+		public void Show()
+		{
+			if (loaded)
+				AdNetwork.Shown.Add($"banner {adUnitId} at {position}");
+		}
+	}
 
-    public class InterstitialAd
-    {
-        readonly string adUnitId;
-        bool loaded;
+	public class InterstitialAd
+	{
+		readonly string adUnitId;
+		bool loaded;
 
-        public InterstitialAd(string adUnitId)
-        {
-            this.adUnitId = adUnitId;
-        }
+		public InterstitialAd(string adUnitId)
+		{
+			this.adUnitId = adUnitId;
+		}
 
-        public void LoadAd(AdRequest request) => loaded = true;
+		public void LoadAd(AdRequest request) => loaded = true;
 
-        public bool IsLoaded() => loaded;
+		public bool IsLoaded() => loaded;
 
-        // Once shown, the ad is used up.
-        public void Show()
-        {
-            if (!loaded)
-                return;
-            loaded = false;
-            AdNetwork.Shown.Add($"interstitial {adUnitId}");
-        }
-    }
+		// Once shown, the ad is used up.
+		public void Show()
+		{
+			if (!loaded)
+				return;
+			loaded = false;
+			AdNetwork.Shown.Add($"interstitial {adUnitId}");
+		}
+	}
 
-    public class AdFailedToLoadEventArgs : EventArgs
-    {
-    }
+	public class AdFailedToLoadEventArgs : EventArgs
+	{
+	}
 
-    public class CustomNativeEventArgs : EventArgs
-    {
-    }
+	public class CustomNativeEventArgs : EventArgs
+	{
+	}
 }
