@@ -19,9 +19,13 @@ public class AimTests : SceneTest
 		Near(0, Pitch(player.Gun[1].transform));
 		Near(2.9f, Yaw(player.transform));
 
-		Engine.Frames(200);
-		var x = player.Gun[0].transform.localRotation.x;
-		Assert.InRange(x, -0.66f, -0.58f);
+		foreach (var stick in new[] { 1f, -1f })
+			for (int i = 0; i < 200; i++)
+			{
+				CnInputManager.Axes["Vertical"] = stick;
+				Engine.Frame();
+				Assert.InRange(player.Gun[0].transform.localRotation.x, -0.66f, 0.16f);
+			}
 
 		CamZoom.ZoomOn = true;
 		var yaw = Yaw(player.transform);

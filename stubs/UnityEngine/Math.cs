@@ -44,8 +44,6 @@ namespace UnityEngine
 				return target;
 			return current + toTarget * (maxDistanceDelta / distance);
 		}
-
-		public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 	}
 
 	public struct Quaternion
