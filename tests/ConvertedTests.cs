@@ -33,7 +33,6 @@ public class ConvertedTests : SceneTest
 		turn.textfiles = "score.txt";
 		foreach (var clip in new[] { gun.anim, reload.Reload, turn.Idle })
 			animation.AddClip(clip);
-		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
 	}
 
 	[Fact]
@@ -77,6 +76,7 @@ public class ConvertedTests : SceneTest
 	[Fact]
 	public void FireOffAddsTheShownKillsToTheScoreFileOnlyWhenItExists()
 	{
+		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
 		var path = Application.persistentDataPath + "\\score.txt";
 		new GameObject("Lught");
 		Engine.Frame();
@@ -90,6 +90,7 @@ public class ConvertedTests : SceneTest
 		turn.FireOff();
 		Assert.Equal("150", File.ReadAllText(path).Trim());
 		File.Delete(path);
+		Directory.Delete(Application.persistentDataPath);
 	}
 
 	[Fact]

@@ -105,7 +105,7 @@ namespace UnityEngine
 
 		public string tag => gameObject.tag;
 
-		public override string name { get => gameObject.name; set => gameObject.name = value; }
+		public override string name => gameObject.name;
 
 		internal override bool alive => !destroyed && gameObject.alive;
 
