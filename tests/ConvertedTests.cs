@@ -44,10 +44,12 @@ public class ConvertedTests : SceneTest
 		for (int i = 0; i < 3; i++)
 			turn.FireOn();
 		Assert.True(gun.enabled);
-		Engine.Frame();
+		Engine.Frame(1);
 		Assert.False(reload.enabled);
+		Assert.False(animation.isPlaying);
 		turn.FireOn();
 		Engine.Frames(2);
+		Assert.True(animation.isPlaying);
 		Assert.Equal(0, TurnFireOn.ReloadPlayer);
 		Assert.False(reload.enabled);
 		Assert.Single(player.GetComponent<AudioSource>().oneShots);
