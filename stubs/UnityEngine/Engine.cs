@@ -65,18 +65,14 @@ namespace UnityEngine
 					script.started = true;
 					Call(script, "Start", null);
 				}
-			foreach (var message in new[] { "FixedUpdate", "Update" })
-				foreach (var script in Scripts())
-					if (script.started && script.isActiveAndEnabled)
-						Call(script, message, null);
+			Send("FixedUpdate");
+			Send("Update");
 			foreach (var script in Scripts(true))
 				foreach (var routine in script.routines.ToList())
 					if (!routine.done && frame > routine.frame && time >= routine.until && (routine.loading == null || routine.loading.isDone))
 						Step(routine);
 			Drawn.Clear();
-			foreach (var script in Scripts())
-				if (script.started && script.isActiveAndEnabled)
-					Call(script, "OnGUI", null);
+			Send("OnGUI");
 
 			foreach (var due in destroys.Where(d => d.at <= time).ToList())
 			{
@@ -103,6 +99,14 @@ namespace UnityEngine
 			Drawn.Clear();
 			PlayerPrefs.DeleteAll();
 			Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+		}
+
+		// A frame's message to every started script that is still active and enabled.
+		static void Send(string message)
+		{
+			foreach (var script in Scripts())
+				if (script.started && script.isActiveAndEnabled)
+					Call(script, message, null);
 		}
 
 		static List<MonoBehaviour> Scripts(bool disabledToo = false) => Scene

@@ -84,12 +84,13 @@ namespace UnityEngine
 			var copy = new GameObject(name + "(Clone)") { tag = tag, active = active };
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			// References to the original or its components point at the copy's, as in a prefab.
+			// The game's script fields that point at the original or its components point at the
+			// copy's, as in a prefab.
 			var map = new Dictionary<object, object> { [this] = copy, [transform] = copy.transform };
 			foreach (var component in components.Skip(1))
 				map[component] = component.CopyTo(copy);
 			foreach (var component in copy.components.Skip(1))
-				for (var type = component.GetType(); type != typeof(MonoBehaviour) && type != null; type = type.BaseType)
+				for (var type = component.GetType(); type.Namespace == null; type = type.BaseType)
 					foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 						if (field.GetValue(component) is object value && map.TryGetValue(value, out var mapped))
 							field.SetValue(component, mapped);
