@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -25,7 +27,7 @@ public class EnemyTests : SceneTest
 	[Fact]
 	public void EnemyWalksFiresAndDiesOnceWhenHit()
 	{
-		new GameObject("Player");
+		var player = new GameObject("Player");
 		var enemy = Add<EnemyMove>("Enemy");
 		enemy.transform.position = new Vector3(0, 0, 30);
 		var animation = enemy.gameObject.AddComponent<Animation>();
@@ -56,7 +58,9 @@ public class EnemyTests : SceneTest
 		Assert.Equal(55, PlayNextLevel.Scores);
 		Assert.Equal(1, EnemyMove.Enemykilled);
 		Assert.True(cry.isPlaying);
+		player.transform.position = new Vector3(0, 0, -50);
 		Engine.Frames(2, 0.5f);
+		Near(9.96f, enemy.transform.position.z);
 		Assert.False(bullet);
 		Assert.True(second);
 		Assert.True(enemy);
@@ -171,6 +175,12 @@ public class EnemyTests : SceneTest
 		Assert.False(player.activeSelf);
 		Assert.False(end.UIs.activeSelf);
 		Assert.All(enemies, e => Assert.False(e.activeSelf));
+		var stderr = Console.Error;
+		var errors = new StringWriter();
+		Console.SetError(errors);
+		Engine.Frame();
+		Console.SetError(stderr);
+		Assert.Empty(errors.ToString());
 	}
 
 	[Fact]

@@ -19,5 +19,7 @@ public class FirstRunTests : SceneTest
 		Assert.True(PlayerPrefs.HasKey("Level 7"));
 		Assert.True(PlayerPrefs.HasKey("Level 710"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level 35"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Level 1"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Level 11"));
 	}
 }

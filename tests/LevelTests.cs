@@ -121,9 +121,14 @@ public class LevelTests : SceneTest
 	[Fact]
 	public void AdsShowABottomBannerAndTheInterstitialOnce()
 	{
-		Add<Ad_Banner>().BannerId = "banner-unit";
+		var banner = Add<Ad_Banner>();
+		banner.BannerId = "banner-unit";
 		Add<Ad_Video>().INTERSTITIAL_AD = "video-unit";
 		Engine.Frames(3);
 		Assert.Equal(new[] { "banner banner-unit at Bottom", "interstitial video-unit" }, AdNetwork.Shown);
+		Object.Destroy(banner.gameObject);
+		Add<Ad_Banner>().BannerId = "banner-unit";
+		Engine.Frame();
+		Assert.Equal(new[] { "interstitial video-unit", "banner banner-unit at Bottom" }, AdNetwork.Shown);
 	}
 }

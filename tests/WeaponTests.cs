@@ -147,12 +147,12 @@ public class WeaponTests : SceneTest
 		Assert.Equal(30, Clones("Bullet"));
 		Assert.Null(Clone("Dust"));
 		Engine.Frame();
-		Assert.Equal("0", fires.AvailableBullets.text);
+		Assert.Equal("0/0", fires.AvailableBullets.text);
 		fires.StartFire();
 		Assert.Equal(30, Clones("Bullet"));
 		Assert.Same(fires.EmptyWeapons, fires.sound.oneShots.Last());
 		Engine.Frame();
-		Assert.Equal(2, fires.sound.oneShots.Count(c => c == fires.ReloadSound));
+		Assert.Equal(1, fires.sound.oneShots.Count(c => c == fires.ReloadSound));
 	}
 
 	[Fact]

@@ -4,6 +4,8 @@ public class Ad_Banner : MonoBehaviour {
 
     public string BannerId;
 
+    private GoogleMobileAds.Api.BannerView banner;
+
 	// Use this for initialization
 	void Start () {
         RequestBanner();
@@ -14,7 +16,7 @@ public class Ad_Banner : MonoBehaviour {
         string outputAdUnitId = BannerId;
 
         // Each Start creates and requests a new banner anchored at the bottom of the screen.
-        GoogleMobileAds.Api.BannerView banner = new GoogleMobileAds.Api.BannerView(outputAdUnitId, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Bottom);
+        banner = new GoogleMobileAds.Api.BannerView(outputAdUnitId, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Bottom);
 
        GoogleMobileAds.Api.AdRequest request =
        new GoogleMobileAds.Api.AdRequest.Builder().Build();
@@ -23,5 +25,11 @@ public class Ad_Banner : MonoBehaviour {
 
         // Show is called right after LoadAd, without waiting for the load to finish.
         banner.Show();
+    }
+
+    // The native banner outlives the scene unless it is destroyed with this object.
+    void OnDestroy()
+    {
+        banner.Destroy();
     }
 }

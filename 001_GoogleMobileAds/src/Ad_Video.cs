@@ -40,4 +40,9 @@ public class Ad_Video : MonoBehaviour {
             interstitial.Show();
         }
     }
+
+    void OnDestroy()
+    {
+        interstitial.Destroy();
+    }
 }

@@ -6,7 +6,7 @@ public class BackWhenPressEscape : MonoBehaviour
     // Update is called once per frame
     void Update () {
 		// escape key
-	 if(Input.GetKey(KeyCode.Escape))
+	 if(Input.GetKeyDown(KeyCode.Escape))
         {
 			SelectWeapons.index = 0;
 			Application.LoadLevel(BackToLevel);

@@ -56,6 +56,8 @@ public class EnemyMove : MonoBehaviour {
             // until Destroy removes it 1.4 s later.
             transform.Rotate(new Vector3(-1, 0, 0));
             transform.position += new Vector3(0.0f, 0.08f, -0.02f);
+            // A dying enemy neither fires nor walks.
+            return;
         }
         // fire 
 		if (DistanceFromEnemyToMe <= FirePoint) {

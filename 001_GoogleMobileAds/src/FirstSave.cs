@@ -15,16 +15,17 @@ public class FirstSave : MonoBehaviour {
             PlayerPrefs.SetInt("FullScore", 0);
 
         // A level key holds 1 for unlocked and 0 for locked. LevelOpen and UnlockSubLevels enable
-        // a button only on exactly 1, and LoadScenes writes the 1.
+        // a button only on exactly 1, and LoadScenes writes the 1 for the levels after. The first
+        // level and its first sub-level start unlocked.
         if (!PlayerPrefs.HasKey("Level 1"))
-            PlayerPrefs.SetInt("Level 1", 0);    
+            PlayerPrefs.SetInt("Level 1", 1);    
         
 
         // A sub-level key is the group key with the sub-level number appended and no separator.
         // For example, group 1 with sub-level 10 gives "Level 110". Keys match as exact strings,
         // so they must equal the names typed into LevelOpen, UnlockSubLevels and LoadScenes.
         if (!PlayerPrefs.HasKey("Level 11"))
-            PlayerPrefs.SetInt("Level 11", 0);
+            PlayerPrefs.SetInt("Level 11", 1);
 
         if (!PlayerPrefs.HasKey("Level 12"))
             PlayerPrefs.SetInt("Level 12", 0);

@@ -14,7 +14,8 @@ public class NextLevelstart : MonoBehaviour {
 	void Update () {
 		// Kill is static and never reset here, so it carries over when a scene reloads.
 		if (EnemyKillMe.Kill >= 9.0f) {
-            
+			// Runs once: on later frames the inactive player is no longer found.
+			enabled = false;
 			RePlayLevel.SetActive (true);
 			ControlOff.SetActive (false);
 			GameObject.Find ("Player").SetActive (false);

@@ -38,9 +38,9 @@ public class StartFires : MonoBehaviour
         {
             if (guns[x].activeSelf)
             {
-                // An empty magazine reloads by itself while NumberOfReload is zero or more. A
-                // count of 2 gives three reloads (2, 1, 0), then it reaches -1 and firing stops.
-                if (Bullts <= 0 && NumberOfReload >= 0)
+                // An empty magazine reloads by itself while reloads remain. The first load takes
+                // one too, so a count of 2 gives two magazines, then firing stops.
+                if (Bullts <= 0 && NumberOfReload > 0)
                 {
                     Anim[x].CrossFade(reload[x].name);
                     sound.PlayOneShot(ReloadSound);
@@ -60,8 +60,8 @@ public class StartFires : MonoBehaviour
     }
     public void StartFire()
     {
-        // At -1 every press plays the empty sound and keeps the magazine at zero.
-        if (NumberOfReload >= 0)
+        // With the magazine and the reloads used up, every press plays the empty sound.
+        if (Bullts > 0 || NumberOfReload > 0)
         {
             for (int x = 0; x < 6; x++)
             {

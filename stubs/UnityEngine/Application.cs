@@ -101,6 +101,8 @@ namespace UnityEngine
 	{
 		public static bool GetKey(KeyCode key) => Engine.Keys.Contains(key);
 
+		public static bool GetKeyDown(KeyCode key) => GetKey(key) && !Engine.keysBefore.Contains(key);
+
 		public static bool GetMouseButton(int button) => Engine.MouseButtons.Contains(button);
 	}
 

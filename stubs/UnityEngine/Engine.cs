@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's host side, the part the engine does beyond its API: it holds the
-// scene, runs it in frames (Start once, then FixedUpdate, Update, coroutines and OnGUI), holds the
-// input, and records what the scripts asked of it (scenes, URL, quit, quality, GUI drawing). The
-// example and the tests use it in place of the engine's player loop.
+// scene, runs it in frames (Start once, then FixedUpdate, Update, coroutines, OnGUI and OnDestroy),
+// holds the input, and records what the scripts asked of it (scenes, URL, quit, quality, GUI
+// drawing). The example and the tests use it in place of the engine's player loop.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,6 +21,8 @@ namespace UnityEngine
 
 		// Held keys, mouse buttons and the held touch on the GUI (screen pixels from the top left).
 		public static readonly HashSet<KeyCode> Keys = new HashSet<KeyCode>();
+		// The keys held in the frame before, for GetKeyDown.
+		internal static readonly HashSet<KeyCode> keysBefore = new HashSet<KeyCode>();
 		public static readonly HashSet<int> MouseButtons = new HashSet<int>();
 		public static Vector3? Pointer;
 
@@ -79,6 +81,8 @@ namespace UnityEngine
 				destroys.Remove(due);
 				Remove(due.obj);
 			}
+			keysBefore.Clear();
+			keysBefore.UnionWith(Keys);
 		}
 
 		// A fresh scene, clock, input, records and PlayerPrefs.
@@ -91,6 +95,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
 			Keys.Clear();
+			keysBefore.Clear();
 			MouseButtons.Clear();
 			Pointer = null;
 			LoadedScene = OpenedUrl = null;
@@ -151,6 +156,8 @@ namespace UnityEngine
 			{
 				Scene.Remove(gameObject);
 				StopRoutines(gameObject);
+				foreach (var script in gameObject.components.OfType<MonoBehaviour>().Where(s => s.started))
+					Call(script, "OnDestroy", null);
 			}
 			else if (obj is Component component)
 				component.gameObject.components.Remove(component);

@@ -1,6 +1,6 @@
 // Stand-in for the Google Mobile Ads SDK's classes that the game calls (an ad network service, not
 // served here). Nothing is requested or displayed: an ad loads at once and each ad shown is
-// recorded in AdNetwork.Shown. AdPosition and the client interfaces are the project's own.
+// recorded in AdNetwork.Shown, until a banner is destroyed. AdPosition and the client interfaces are the project's own.
 using System;
 using System.Collections.Generic;
 
@@ -43,6 +43,8 @@ namespace GoogleMobileAds.Api
 			if (loaded)
 				AdNetwork.Shown.Add($"banner {adUnitId} at {position}");
 		}
+
+		public void Destroy() => AdNetwork.Shown.Remove($"banner {adUnitId} at {position}");
 	}
 
 	public class InterstitialAd
@@ -67,6 +69,8 @@ namespace GoogleMobileAds.Api
 			loaded = false;
 			AdNetwork.Shown.Add($"interstitial {adUnitId}");
 		}
+
+		public void Destroy() => loaded = false;
 	}
 
 	public class AdFailedToLoadEventArgs : EventArgs
