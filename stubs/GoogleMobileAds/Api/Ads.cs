@@ -1,6 +1,7 @@
 // Stand-in for the Google Mobile Ads SDK's classes that the game calls (an ad network service, not
 // served here). Nothing is requested or displayed: an ad loads at once and each ad shown is
-// recorded in AdNetwork.Shown, until a banner is destroyed. AdPosition and the client interfaces are the project's own.
+// recorded in AdNetwork.Shown, until a banner is destroyed. AdPosition and the client interfaces
+// are the project's own.
 using System;
 using System.Collections.Generic;
 
@@ -41,10 +42,12 @@ namespace GoogleMobileAds.Api
 		public void Show()
 		{
 			if (loaded)
-				AdNetwork.Shown.Add($"banner {adUnitId} at {position}");
+				AdNetwork.Shown.Add(Entry);
 		}
 
-		public void Destroy() => AdNetwork.Shown.Remove($"banner {adUnitId} at {position}");
+		public void Destroy() => AdNetwork.Shown.Remove(Entry);
+
+		string Entry => $"banner {adUnitId} at {position}";
 	}
 
 	public class InterstitialAd
