@@ -34,15 +34,11 @@ public class BombFire : MonoBehaviour
 
 	public virtual void Updates()
 	{
-		bool fireON = FireON;
 		// Firing needs FireON set and at least one bomb left; with none left the counter label
 		// still refreshes but nothing spawns.
-		bool flag = fireON;
-		if (flag)
+		if (FireON)
 		{
-			bool allowdBombsNumber = AllowdBombsNumber > 0;
-			bool flag2 = allowdBombsNumber;
-			if (flag2)
+			if (AllowdBombsNumber > 0)
 			{
 				StartCoroutine_Auto(Firess());
 			}
@@ -53,12 +49,12 @@ public class BombFire : MonoBehaviour
 
 	public virtual IEnumerator Firess()
 	{
-		GameObject bull = (GameObject)Instantiate(Bombs, transform.position, transform.rotation);
+		GameObject bomb = (GameObject)Instantiate(Bombs, transform.position, transform.rotation);
 		// The force is a single impulse along the local up axis, so with mass 1 a BulletSpeed of
 		// 10 gives a small push.
-		bull.AddComponent<Rigidbody>().AddForce(transform.up * BulletSpeed);
-		bull.GetComponent<Rigidbody>().useGravity = true;
-		bull.GetComponent<Rigidbody>().mass = BombMass;
+		bomb.AddComponent<Rigidbody>().AddForce(transform.up * BulletSpeed);
+		bomb.GetComponent<Rigidbody>().useGravity = true;
+		bomb.GetComponent<Rigidbody>().mass = BombMass;
 		AllowdBombsNumber--;
 		FireON = false;
 		// Timer is started after FireON turns false, so it sees the flag cleared and waits
@@ -67,15 +63,13 @@ public class BombFire : MonoBehaviour
 		yield return new WaitForSeconds(TimeToStartExpolsion);
 		// The explosion spawns where the bomb has rolled to after the delay, not where it was
 		// thrown.
-		GameObject Explosion = (GameObject)Instantiate(explosion, bull.transform.position, Quaternion.identity);
-		Destroy(bull);
+		Instantiate(explosion, bomb.transform.position, Quaternion.identity);
+		Destroy(bomb);
     }
 
 	public virtual IEnumerator Timer()
 	{
-		bool fireON = FireON;
-		bool flag = !fireON;
-		if (flag)
+		if (!FireON)
 		{
 			yield return new WaitForSeconds(TimeTowaitFire);
 			FireON = true;

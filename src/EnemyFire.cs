@@ -24,9 +24,7 @@ public class EnemyFire : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool fireON = FireON;
-		bool flag = fireON;
-		if (flag)
+		if (FireON)
 		{
 			Firess();
 		}
@@ -34,17 +32,15 @@ public class EnemyFire : MonoBehaviour
 
 	public virtual void Firess()
 	{
-		float num = Vector3.Distance(transform.position, Player.transform.position);
+		float distance = Vector3.Distance(transform.position, Player.transform.position);
 		// Fires only when the player is strictly closer than DistanceToStartFire; at exactly 12
 		// units it holds fire.
-		bool flag = !(num >= DistanceToStartFire);
-		bool flag2 = flag;
-		if (flag2)
+		if (distance < DistanceToStartFire)
 		{
-			GameObject gameObject = (GameObject)Instantiate(Bullets, transform.position, transform.rotation);
-			gameObject.AddComponent<Rigidbody>().AddForce(transform.up * BulletSpeed);
+			GameObject bullet = (GameObject)Instantiate(Bullets, transform.position, transform.rotation);
+			bullet.AddComponent<Rigidbody>().AddForce(transform.up * BulletSpeed);
 			// Gravity is off so enemy bullets fly straight along the up axis.
-			gameObject.GetComponent<Rigidbody>().useGravity = false;
+			bullet.GetComponent<Rigidbody>().useGravity = false;
 
 			FireON = false;
 		}
@@ -54,9 +50,7 @@ public class EnemyFire : MonoBehaviour
 
 	public virtual IEnumerator Timer()
 	{
-		bool fireON = FireON;
-		bool flag = !fireON;
-		if (flag)
+		if (!FireON)
 		{
 			yield return new WaitForSeconds(TimeTowaitFire);
 			FireON = true;

@@ -23,15 +23,13 @@ public class FireGun : MonoBehaviour
 
 	public virtual void Start()
 	{
-		Anima = (Animation)GetComponent(typeof(Animation));
+		Anima = GetComponent<Animation>();
 	}
 
 	public virtual void Update()
 	{
 		// FireLight is shown only during the cooldown after a shot and hidden while ready.
-		bool fireON = FireON;
-		bool flag = fireON;
-		if (flag)
+		if (FireON)
 		{
 			FireLight.SetActive(false);
 			Firess();
@@ -49,9 +47,9 @@ public class FireGun : MonoBehaviour
 		if (Input.GetMouseButton(0) && !Anima.isPlaying)
 		{
 			// Bullets spawn at the object named "bullet", looked up by name on every shot.
-			GameObject gameObject = (GameObject)Instantiate(Bullets, GameObject.Find("bullet").transform.position, GameObject.Find("bullet").transform.rotation);
-			gameObject.AddComponent<Rigidbody>().AddForce(transform.forward * BulletSpeed);
-			gameObject.GetComponent<Rigidbody>().useGravity = false;
+			GameObject bullet = (GameObject)Instantiate(Bullets, GameObject.Find("bullet").transform.position, GameObject.Find("bullet").transform.rotation);
+			bullet.AddComponent<Rigidbody>().AddForce(transform.forward * BulletSpeed);
+			bullet.GetComponent<Rigidbody>().useGravity = false;
 			FireON = false;
 			Anima.Play(anim.name);
 		}
@@ -60,9 +58,7 @@ public class FireGun : MonoBehaviour
 
 	public virtual IEnumerator Timer()
 	{
-		bool fireON = FireON;
-		bool flag = !fireON;
-		if (flag)
+		if (!FireON)
 		{
 			yield return new WaitForSeconds(TimeTowaitFire);
 			FireON = true;

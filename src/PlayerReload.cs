@@ -12,7 +12,7 @@ public class PlayerReload : MonoBehaviour
 
 	public virtual void Start()
 	{
-		Anima = (Animation)GetComponent(typeof(Animation));
+		Anima = GetComponent<Animation>();
 	}
 
 	public virtual void Update()

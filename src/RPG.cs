@@ -17,9 +17,7 @@ public class RPG : MonoBehaviour
 
 	public virtual void Updates()
 	{
-		bool fireON = FireON;
-		bool flag = fireON;
-		if (flag)
+		if (FireON)
 		{
 			Firess();
 		}
@@ -30,9 +28,9 @@ public class RPG : MonoBehaviour
 
         // Spawns at Gun but pushes along this object's forward axis, so both should face the same
         // way.
-        GameObject gameObject = (GameObject)Instantiate(Bullets, Gun.transform.position, Gun.transform.rotation);
-		gameObject.AddComponent<Rigidbody>().AddForce(transform.forward * BulletSpeed);
-		gameObject.GetComponent<Rigidbody>().useGravity = false;
+        GameObject rocket = (GameObject)Instantiate(Bullets, Gun.transform.position, Gun.transform.rotation);
+		rocket.AddComponent<Rigidbody>().AddForce(transform.forward * BulletSpeed);
+		rocket.GetComponent<Rigidbody>().useGravity = false;
 		FireON = false;
 		// Each call fires unconditionally; the FireON check lives only in the caller.
 		StartCoroutine_Auto(Timer());
@@ -41,9 +39,7 @@ public class RPG : MonoBehaviour
 
 	public virtual IEnumerator Timer()
 	{
-		bool fireON = FireON;
-		bool flag = !fireON;
-		if (flag)
+		if (!FireON)
 		{
 			yield return new WaitForSeconds(TimeTowaitFire);
 			FireON = true;

@@ -33,7 +33,7 @@ public class TurnFireOn : MonoBehaviour
 	{
 		// Path joins persistentDataPath and textfiles with a backslash separator.
 		f = new FileInfo(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "\\"), textfiles));
-		Anima = (Animation)Player.GetComponent(typeof(Animation));
+		Anima = Player.GetComponent<Animation>();
 		Anima.Play(Idle.name);
 	}
 
@@ -44,15 +44,13 @@ public class TurnFireOn : MonoBehaviour
 		print(ReloadPlayer);
 
 		// Reload is enabled only at exactly 4 shots; a count past 4 leaves it disabled.
-		bool flag = ReloadPlayer != 4;
-		bool flag2 = flag;
-		if (flag2)
+		if (ReloadPlayer != 4)
 		{
-            ((PlayerReload)Player.GetComponent(typeof(PlayerReload))).enabled = false;
+            Player.GetComponent<PlayerReload>().enabled = false;
         }
 		else
 		{
-			((PlayerReload)Player.GetComponent(typeof(PlayerReload))).enabled = true;
+			Player.GetComponent<PlayerReload>().enabled = true;
 		}
 	}
 
@@ -60,17 +58,15 @@ public class TurnFireOn : MonoBehaviour
 	{
 		// Each FireOn call counts as one shot toward the four-shot reload.
 		ReloadPlayer++;
-		((FireGun)Player.GetComponent(typeof(FireGun))).enabled = true;
+		Player.GetComponent<FireGun>().enabled = true;
 	}
 
 	public virtual void FireOff()
 	{
-		((FireGun)Player.GetComponent(typeof(FireGun))).enabled = false;
+		Player.GetComponent<FireGun>().enabled = false;
 		GameObject.Find("Lught").SetActive(false);
 		// Scores are only added when the file already exists; without it nothing is written.
-		bool flag = File.Exists(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "\\"), textfiles));
-		bool flag2 = flag;
-		if (flag2)
+		if (File.Exists(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "\\"), textfiles)))
 		{
 			// Load must come first so save writes the stored total plus the current score, e.g.
 			// 120 saved plus 30 gives 150.
@@ -81,9 +77,8 @@ public class TurnFireOn : MonoBehaviour
 
 	public virtual void save()
 	{
-		StreamWriter streamWriter = null;
 		// CreateText overwrites the file, keeping just the single running total.
-		streamWriter = f.CreateText();
+		StreamWriter streamWriter = f.CreateText();
 		SumScores = PlayerScore + scores;
 		streamWriter.WriteLine(RuntimeServices.op_Addition(string.Empty, SumScores));
 		print(SumScores);
@@ -93,7 +88,7 @@ public class TurnFireOn : MonoBehaviour
 	public virtual void Load()
 	{
 		StreamReader streamReader = File.OpenText(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "\\"), textfiles));
-		string text = streamReader.ReadToEnd().ToString();
+		string text = streamReader.ReadToEnd();
 		scores = float.Parse(text);
 		streamReader.Close();
 	}

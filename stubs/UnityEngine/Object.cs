@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (not in the repository, not served by any registry): the scene
 // objects and components that the game's scripts call. Engine.cs runs them frame by frame.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -57,8 +56,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
-
 		public T AddComponent<T>() where T : Component, new()
 		{
 			var component = new T { gameObject = this };
@@ -111,8 +108,6 @@ namespace UnityEngine
 		internal override bool alive => !destroyed && gameObject.alive;
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
 		internal virtual Component CopyTo(GameObject owner)
 		{
