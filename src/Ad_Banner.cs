@@ -13,10 +13,8 @@ public class Ad_Banner : MonoBehaviour {
 
     private void RequestBanner()
     {
-        string outputAdUnitId = BannerId;
-
         // Each Start creates and requests a new banner anchored at the bottom of the screen.
-        banner = new GoogleMobileAds.Api.BannerView(outputAdUnitId, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Bottom);
+        banner = new GoogleMobileAds.Api.BannerView(BannerId, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Bottom);
 
        GoogleMobileAds.Api.AdRequest request =
        new GoogleMobileAds.Api.AdRequest.Builder().Build();

@@ -10,10 +10,8 @@ public class Ad_Video : MonoBehaviour {
 
     private void RequestInterstitial()
     {
-        string outputId = INTERSTITIAL_AD;
-
         // A new interstitial is created for each Start, using the ad unit id from INTERSTITIAL_AD.
-        interstitial = new InterstitialAd(outputId);
+        interstitial = new InterstitialAd(INTERSTITIAL_AD);
 
 
        AdRequest request =

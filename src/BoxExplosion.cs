@@ -22,7 +22,7 @@ public class BoxExplosion : MonoBehaviour
     {
         if (col.tag == "Player")
         {
-            var instantiatedExplosionPrefab = Instantiate(Explosion, transform.position, transform.rotation) as GameObject;
+            Instantiate(Explosion, transform.position, transform.rotation);
             Destroy(gameObject);
         }
     }

@@ -65,11 +65,10 @@ public class EnemyMove : MonoBehaviour {
             anim.CrossFade(Fire.name);
             if (StartFireOn == true)
             {
-                GameObject Fires;
-                Fires = Instantiate(Bullets, StartFirePoint.transform.position, StartFirePoint.transform.rotation) as GameObject;
+                GameObject bullet = Instantiate(Bullets, StartFirePoint.transform.position, StartFirePoint.transform.rotation) as GameObject;
                 // A Rigidbody is added at spawn, so the bullet prefab must not already have one.
-                Fires.AddComponent<Rigidbody>().AddForce(transform.forward * BulletSpeed);
-                Fires.GetComponent<Rigidbody>().useGravity = false;
+                bullet.AddComponent<Rigidbody>().AddForce(transform.forward * BulletSpeed);
+                bullet.GetComponent<Rigidbody>().useGravity = false;
                 // One shot per re-arm: the flag is cleared here and set again only by WaitFire.
                 StartFireOn = false;
             }

@@ -25,13 +25,12 @@ public class Fires : MonoBehaviour
         if (FireON == true)
         {
 
-            GameObject Fires;
             // The spawn point is the scene object named "bullet"; if it is missing, Find returns
             // null and this throws.
-            Fires = Instantiate(Bullets, GameObject.Find("bullet").transform.position, GameObject.Find("bullet").transform.rotation) as GameObject;
+            GameObject bullet = Instantiate(Bullets, GameObject.Find("bullet").transform.position, GameObject.Find("bullet").transform.rotation) as GameObject;
             // The force uses this object's forward direction, not the spawn point's rotation.
-            Fires.AddComponent<Rigidbody>().AddForce(transform.forward * BulletSpeed);
-            Fires.GetComponent<Rigidbody>().useGravity = false;
+            bullet.AddComponent<Rigidbody>().AddForce(transform.forward * BulletSpeed);
+            bullet.GetComponent<Rigidbody>().useGravity = false;
 
         }
     }

@@ -11,7 +11,6 @@ public class Graphics : MonoBehaviour
 
 	void Start()
 	{
-	;
 	}
      // move right
 	public void ClickRight()

@@ -21,11 +21,11 @@ public class LevelOpen : MonoBehaviour {
         if (PlayerPrefs.GetInt(CurrentLevel) == 1)
         {
             Locker.SetActive(false);
-            btn.GetComponent<UnityEngine.UI.Button>().interactable = true;
+            btn.interactable = true;
         }
         else
         {
-            btn.GetComponent<UnityEngine.UI.Button>().interactable = false;
+            btn.interactable = false;
         }
 
 

@@ -14,7 +14,7 @@ public class PlayNextLevel : MonoBehaviour {
 
 		// The level number is appended to the key; for example, SubLevelName "Level" with
 		// CurrentLevel 3 gives "Level3".
-		string LevelName = SubLevelName + string.Empty + LoadScenes.CurrentLevel;
+		string LevelName = SubLevelName + LoadScenes.CurrentLevel;
 		
 		PlayerPrefs.SetInt(LevelName,  1);
 

@@ -12,7 +12,7 @@ float increasetime;
 increasetime = Time.timeSinceLevelLoad;
 	// Once the level has run this long, both objects are re-enabled every frame.
 	if (increasetime >= StartAttackAfter) {
-			Attack.SetActive(Attack);
+			Attack.SetActive(true);
 	HintUI.SetActive(true);
 }
 }

@@ -109,7 +109,7 @@ public class StartFires : MonoBehaviour
                 // Only a collider named exactly Terrain gets the ground-hit effect.
                 if (hit.collider.name == "Terrain")
                 {
-                    var inst = GameObject.Instantiate(FireOnLand, hit.point, hit.collider.transform.rotation) as GameObject;
+                    GameObject.Instantiate(FireOnLand, hit.point, hit.collider.transform.rotation);
                     print("There is something in front of the object! " + hit.collider.name);
                 }
             }
