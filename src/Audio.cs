@@ -5,22 +5,22 @@ public class Audio : MonoBehaviour {
     public GameObject AudioOff;
 
     public GameObject AudioTurn;
-    private bool AudioTurnOb;
+    private bool paused;
     /// <summary>
     /// The flag starts false, so the first press pauses the music and shows the "off" icon.
     /// </summary>
     public void ToggleTurn()
     {
-        if (AudioTurnOb == true)
+        if (paused == true)
         {
-            AudioTurnOb = false;
+            paused = false;
             AudioOn.SetActive(true);
             AudioOff.SetActive(false);
             AudioTurn.GetComponent<AudioSource>().Play();
         }
-        else if (AudioTurnOb == false)
+        else if (paused == false)
         {
-            AudioTurnOb = true;
+            paused = true;
             AudioOn.SetActive(false);
             AudioOff.SetActive(true);
             AudioTurn.GetComponent<AudioSource>().Pause();

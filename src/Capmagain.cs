@@ -9,7 +9,7 @@ public class Capmagain : MonoBehaviour {
     public static float EnemySpeed;
     // Use this for initialization
     void Start () {
-        StartCoroutine(Enem());
+        StartCoroutine(SpawnEnemies());
 	}
     // Update is called once per frame
     void Update () {
@@ -22,7 +22,7 @@ public class Capmagain : MonoBehaviour {
     /// Spawns one Enemies copy here every TimeToStartNextSolider seconds, with no end; the interval
     /// is static and shared by every spawner.
     /// </summary>
-    IEnumerator Enem()
+    IEnumerator SpawnEnemies()
     {
         while (true)
         {

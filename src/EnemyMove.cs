@@ -90,15 +90,15 @@ public class EnemyMove : MonoBehaviour {
     }
 	
 	// detect our bullets
-	void OnTriggerEnter(Collider cool)
+	void OnTriggerEnter(Collider col)
 	{
 		// The isDie check makes sure a second hit during the death delay does not score or count
 		// twice.
-		if (cool.tag == ("Player") && !isDie) {
+		if (col.tag == ("Player") && !isDie) {
 			// Each kill adds 55 to the score that LevelCompleted compares with ScoreToNext.
 			PlayNextLevel.Scores += 55;
 			Enemykilled++;
-			Destroy (cool.gameObject);
+			Destroy (col.gameObject);
 			Dies = true;
 			GetComponent<AudioSource> ().Play ();
 			isDie = true;

@@ -40,7 +40,7 @@ public class Graphics : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
-		// changing qualiti parameters
+		// changing quality parameters
 		if(Quality == 0)
 		{
 			QualitySettings.SetQualityLevel (0);

@@ -18,7 +18,7 @@ public class HideMenuAfter : MonoBehaviour {
 
     }
 
-    // hnding when level completed
+    // hiding when level completed
     IEnumerator Hide()
     {
         yield return new WaitForSeconds(3.0f);

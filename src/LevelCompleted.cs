@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class LevelCompleted : MonoBehaviour {
-	float x;
+	float percent;
 	public static int ScoreToNext;
 	public GameObject NextlevelMenu;
 	
@@ -10,10 +10,10 @@ public class LevelCompleted : MonoBehaviour {
 	void Update () {
      
 		// ScoreToNext must be set before this runs; with 0 the division gives infinity or NaN.
-		x = ((PlayNextLevel.Scores / ScoreToNext )* 100);
-		GetComponent<Text> ().text = "Mission Complete " + Mathf.Floor (x) + "  %";
+		percent = ((PlayNextLevel.Scores / ScoreToNext )* 100);
+		GetComponent<Text> ().text = "Mission Complete " + Mathf.Floor (percent) + "  %";
 
-		if(Mathf.Floor(x) >= 100)
+		if(Mathf.Floor(percent) >= 100)
 		{
 
 			NextlevelMenu.SetActive (true);

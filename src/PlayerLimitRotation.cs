@@ -7,27 +7,27 @@ public class PlayerLimitRotation : MonoBehaviour {
     /// Keeps the player's pitch between the "Back" and "Front" colliders by pushing it back 2
     /// degrees per step.
     /// </summary>
-    void OnTriggerStay(Collider cooll)
+    void OnTriggerStay(Collider coll)
     {
-        if (cooll.tag == "Back")
+        if (coll.tag == "Back")
         {
             Player.transform.Rotate(new Vector3(2f, 0, 0));
         }
 
-        else if (cooll.tag == "Front")
+        else if (coll.tag == "Front")
         {
             Player.transform.Rotate(new Vector3(-2f, 0, 0));
         }
     }
 
-    void OnTriggerEnter(Collider cooll)
+    void OnTriggerEnter(Collider coll)
     {
-        if (cooll.tag == "Back")
+        if (coll.tag == "Back")
         {
             Player.transform.Rotate(new Vector3(2f, 0, 0));
         }
 
-        else if (cooll.tag == "Front")
+        else if (coll.tag == "Front")
         {
             Player.transform.Rotate(new Vector3(-2f, 0, 0));
         }

@@ -5,13 +5,13 @@ public class StartAttack : MonoBehaviour
 public GameObject Attack;
 public GameObject HintUI;
 public float StartAttackAfter;
-float increasetime;
+float timeSinceLoad;
 
     void Update()
 {
-increasetime = Time.timeSinceLevelLoad;
+timeSinceLoad = Time.timeSinceLevelLoad;
 	// Once the level has run this long, both objects are re-enabled every frame.
-	if (increasetime >= StartAttackAfter) {
+	if (timeSinceLoad >= StartAttackAfter) {
 			Attack.SetActive(true);
 	HintUI.SetActive(true);
 }

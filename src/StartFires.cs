@@ -24,7 +24,7 @@ public class StartFires : MonoBehaviour
     public AudioClip Firebull;
     public Text AvailableBullets;
     public GameObject FireInst;
-    int Bullts;
+    int bulletsLeft;
     public GameObject FireOnLand;
     //------------------------
 
@@ -40,20 +40,20 @@ public class StartFires : MonoBehaviour
             {
                 // An empty magazine reloads by itself while reloads remain. The first load takes
                 // one too, so a count of 2 gives two magazines, then firing stops.
-                if (Bullts <= 0 && NumberOfReload > 0)
+                if (bulletsLeft <= 0 && NumberOfReload > 0)
                 {
                     Anim[x].CrossFade(reload[x].name);
                     sound.PlayOneShot(ReloadSound);
                     fireCount = 0;
-                    Bullts = 30;
+                    bulletsLeft = 30;
                     NumberOfReload--;
-                    AvailableBullets.text = Bullts + string.Empty;
+                    AvailableBullets.text = bulletsLeft + string.Empty;
                 }
             }
         }
 
         if (NumberOfReload >= 0)
-            AvailableBullets.text = Bullts + "/" + NumberOfReload;
+            AvailableBullets.text = bulletsLeft + "/" + NumberOfReload;
         else
             AvailableBullets.text = "0";
 
@@ -61,7 +61,7 @@ public class StartFires : MonoBehaviour
     public void StartFire()
     {
         // With the magazine and the reloads used up, every press plays the empty sound.
-        if (Bullts > 0 || NumberOfReload > 0)
+        if (bulletsLeft > 0 || NumberOfReload > 0)
         {
             for (int x = 0; x < 6; x++)
             {
@@ -74,7 +74,7 @@ public class StartFires : MonoBehaviour
         else
         {
             sound.PlayOneShot(EmptyWeapons);
-            Bullts = 0;
+            bulletsLeft = 0;
         }
 
     }
@@ -83,7 +83,7 @@ public class StartFires : MonoBehaviour
     {
         // A shot fires only once the previous clip has ended, so the fire rate follows clip length
         // and WeaponSpeed.
-        if (!Anim.isPlaying && Bullts > 0)
+        if (!Anim.isPlaying && bulletsLeft > 0)
         {
             Anim.CrossFade(fire.name);
             RaycastHit hit;
@@ -97,7 +97,7 @@ public class StartFires : MonoBehaviour
             fireCount += 1;
             // The count is rebuilt from fireCount: after 3 shots it is 27. Reload sets fireCount
             // back to 0.
-            Bullts = 30 - fireCount;
+            bulletsLeft = 30 - fireCount;
 
             Vector3 forward = FirePoint.transform.TransformDirection(Vector3.forward);
             // WeaponSpeed is static and shared by every gun.
