@@ -2,7 +2,7 @@ using CnControls;
 using UnityEngine;
 using Xunit;
 
-// Job 8: aiming and looking around.
+// Aiming and looking around.
 public class AimTests : SceneTest
 {
 	[Fact]

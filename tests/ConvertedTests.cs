@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 16 and 17: the UnityScript part's gun with reload, bombs and rocket launcher.
+// The converted UnityScript gun with reload, bombs and rocket launcher.
 public class ConvertedTests : SceneTest
 {
 	readonly GameObject player;

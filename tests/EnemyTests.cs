@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs 10, 11 and 14: enemies, the player being hit and game over, and the box explosion.
+// Enemies, the player being hit and game over, and the box explosion.
 public class EnemyTests : SceneTest
 {
 	[Fact]

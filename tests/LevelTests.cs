@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 12, 13 and 15: score and level end, HUD timing and pause, and ads.
+// Score and level end, HUD timing and pause, and ads.
 public class LevelTests : SceneTest
 {
 	[Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 2 to 5: the shop, level select, starting a level, scene changes, menus and settings.
+// The shop, level select, starting a level, scene changes, menus and settings.
 public class MenuTests : SceneTest
 {
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 6, 7 and 9: the weapon pick, the weapon switch and shooting.
+// The weapon pick, the weapon switch and shooting.
 public class WeaponTests : SceneTest
 {
 	static readonly string[] Names = { "Deagle", "G18", "M9", "ACR", "G36", "M4" };
