@@ -7,7 +7,7 @@ public class EnemyMove : MonoBehaviour {
 	GameObject player;
 	public static float speed = 10.0f;
 	float DistanceFromEnemyToMe;
-	float FirePoint;
+	float fireDistance;
 	private Animation anim;
     public AnimationClip walk;
     public AnimationClip Fire;
@@ -35,7 +35,7 @@ public class EnemyMove : MonoBehaviour {
         StartCoroutine(WaitFire());
 		// Each enemy picks its own firing distance once, between the two inspector bounds, so
 		// enemies stop at different ranges.
-		FirePoint = Random.Range(MinRandEnemyShotPoint, MaxRandEnemyShotPoint);
+		fireDistance = Random.Range(MinRandEnemyShotPoint, MaxRandEnemyShotPoint);
 		}
 	
 	// Update is called once per frame
@@ -60,7 +60,7 @@ public class EnemyMove : MonoBehaviour {
             return;
         }
         // fire 
-		if (DistanceFromEnemyToMe <= FirePoint) {
+		if (DistanceFromEnemyToMe <= fireDistance) {
             
             anim.CrossFade(Fire.name);
             if (StartFireOn == true)

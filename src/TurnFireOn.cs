@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class TurnFireOn : MonoBehaviour
 {
-	public FileInfo f;
+	public FileInfo file;
 
 	private float scores;
 
@@ -32,7 +32,7 @@ public class TurnFireOn : MonoBehaviour
 	public virtual void Start()
 	{
 		// Path joins persistentDataPath and textfiles with a backslash separator.
-		f = new FileInfo(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "\\"), textfiles));
+		file = new FileInfo(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "\\"), textfiles));
 		Anima = Player.GetComponent<Animation>();
 		Anima.Play(Idle.name);
 	}
@@ -78,7 +78,7 @@ public class TurnFireOn : MonoBehaviour
 	public virtual void save()
 	{
 		// CreateText overwrites the file, keeping just the single running total.
-		StreamWriter streamWriter = f.CreateText();
+		StreamWriter streamWriter = file.CreateText();
 		SumScores = PlayerScore + scores;
 		streamWriter.WriteLine(RuntimeServices.op_Addition(string.Empty, SumScores));
 		print(SumScores);
